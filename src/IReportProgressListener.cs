@@ -1,0 +1,13 @@
+using System;
+
+namespace Welletec.Pilot.ReportCommon
+{
+    /// <summary>
+    /// BeginStage starts a progress stage; total may be omitted when the amount of work is unknown.
+    /// </summary>
+    public interface IReportProgressListener
+    {
+        void BeginStage(String title, Int32? total = default(Int32?));
+        void AddProgress(Int32 value);
+    }
+}
