@@ -21,7 +21,7 @@ namespace Welletec.Pilot.ReportCommon.Example
 
         public IEnumerable<Guid> Search(String searchString)
         {
-            return Names.Where(n => n.Value.Contains(searchString, StringComparison.OrdinalIgnoreCase)).Select(n => n.Key).ToList();
+            return Names.Where(n => n.Value.Contains(searchString, StringComparison.OrdinalIgnoreCase)).Select(n => n.Key);
         }
     }
 
