@@ -24,8 +24,7 @@ namespace Welletec.Pilot.ReportCommon
         /// </summary>
         public static void RemoveContainer(String accessKey)
         {
-            IReportService c;
-            _containers.TryRemove(accessKey, out c);
+            _containers.TryRemove(accessKey, out _);
         }
 
         /// <summary>
@@ -33,10 +32,10 @@ namespace Welletec.Pilot.ReportCommon
         /// </summary>
         public static IReportContainer GetContainer(String accessKey)
         {
-            IReportService c;
-            if (!_containers.TryGetValue(accessKey, out c))
+            IReportService service;
+            if (!_containers.TryGetValue(accessKey, out service))
                 return null;
-            return c.ReportContainer;
+            return service.ReportContainer;
         }
 
         /// <summary>
@@ -44,10 +43,10 @@ namespace Welletec.Pilot.ReportCommon
         /// </summary>
         public static void BuildReportData(String accessKey, String connectionId, Action<IReportContainer, IReportProgressListener, CancellationToken> action)
         {
-            IReportService c;
-            if (!_containers.TryGetValue(accessKey, out c))
+            IReportService service;
+            if (!_containers.TryGetValue(accessKey, out service))
                 return;
-            c.BuildReportData(connectionId, action);
+            service.BuildReportData(connectionId, action);
         }
     }
 }
