@@ -42,7 +42,7 @@ namespace Welletec.Pilot.ReportCommon.Example
     /// </summary>
     public class ConsoleProgressListener : IReportProgressListener
     {
-        public void BeginStage(String title, Int32? total = default(Int32?))
+        public void BeginStage(String title, Int32? total = null)
         {
             Console.WriteLine("Stage: " + title + (total.HasValue ? " (of " + total + ")" : ""));
         }

@@ -7,7 +7,7 @@ namespace Welletec.Pilot.ReportCommon
     /// </summary>
     public interface IReportProgressListener
     {
-        void BeginStage(String title, Int32? total = default(Int32?));
+        void BeginStage(String title, Int32? total = null);
         void AddProgress(Int32 value);
     }
 }
